@@ -51,8 +51,8 @@ namespace SIMDBProcessor
             if (listView.SelectedItems.Count > 0)
             {
                 ListViewItem selectedItem = listView.SelectedItems[0];
-                listView.Items.Remove(selectedItem);
                 _mdbWorkManager.RemoveFieldData(selectedItem.Index);
+                listView.Items.Remove(selectedItem);
 
             }
         }
@@ -93,9 +93,9 @@ namespace SIMDBProcessor
                     listView.Items.RemoveAt(index);
                     listView.Items.Insert(index + 1, selectedItem);
 
-                    SIDBFieldData fieldData = _mdbWorkManager._tableDataInfoCurrent[index];
-                    _mdbWorkManager._tableDataInfoCurrent.RemoveFieldData(index);
-                    _mdbWorkManager._tableDataInfoCurrent.InsertFieldData(index + 1, fieldData);
+                    SIDBFieldData fieldData = _mdbWorkManager[index];
+                    _mdbWorkManager.RemoveFieldData(index);
+                    _mdbWorkManager.InsertFieldData(index + 1, fieldData);
 
                     listView.Items[index + 1].Selected = true;
                 }
@@ -113,7 +113,7 @@ namespace SIMDBProcessor
                     selectedItem.SubItems[0].Text = stCtrlFieldName.ViewValue;
                     selectedItem.SubItems[1].Text = ctCtrlFieldType.ViewValue;
 
-                    SIDBFieldData fieldData = _mdbWorkManager._tableDataInfoCurrent[index];
+                    SIDBFieldData fieldData = _mdbWorkManager[index];
 
                     if (selectedItem.Checked)
                         fieldData._nUse = 1;
@@ -360,9 +360,11 @@ namespace SIMDBProcessor
             {
                 if (_mdbWorkManager.CurFieldDataList[i]._nUse == 1)
                 {
-                    if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "Int")
+                    if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "Bool")
+                        dataTypeList.Add(DataTypeEnum.adBoolean);
+                    else if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "Int")
                         dataTypeList.Add(DataTypeEnum.adInteger);
-                    else if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "float")
+                    else if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "Float")
                         dataTypeList.Add(DataTypeEnum.adDouble);
                     else if (_mdbWorkManager.CurFieldDataList[i]._szFieldType == "Double")
                         dataTypeList.Add(DataTypeEnum.adDouble);
@@ -402,7 +404,7 @@ namespace SIMDBProcessor
                     dataGridView.Columns.Insert(0, imageColumn);
 
                     // Load images into the Image column
-                    string szResulImagePath = _mdbWorkManager._dbWorkConfig.ResulImagePath + "\\";
+                    string szResulImagePath = _mdbWorkManager._dbWorkConfig.ResulImagePath + Path.DirectorySeparatorChar;
                     for (int i = 0; i < dataGridView.Rows.Count; i++)
                     {
                         DataRow row = pageData.Rows[i];
@@ -442,7 +444,7 @@ namespace SIMDBProcessor
             if (stCtrlMDBName.ViewValue != "")
             {
                 // create mdb
-                _mdbWorkManager._szLastWorkMDBFullFileName = dirInitCtrlMDBWorkPath.InitDir + "\\" + stCtrlMDBName.ViewValue + ".mdb";
+                _mdbWorkManager._szLastWorkMDBFullFileName = dirInitCtrlMDBWorkPath.InitDir + Path.DirectorySeparatorChar + stCtrlMDBName.ViewValue + ".mdb";
                 if (File.Exists(_mdbWorkManager._szLastWorkMDBFullFileName) == true)
                 {
                     try
@@ -519,7 +521,7 @@ namespace SIMDBProcessor
                             item.Value = true;
                         else if (data._szFieldType == "Int")
                             item.Value = 0;
-                        else if (data._szFieldType == "float")
+                        else if (data._szFieldType == "Float")
                             item.Value = 0.0f;
                         else if (data._szFieldType == "Double")
                             item.Value = 0.0;
@@ -600,7 +602,7 @@ namespace SIMDBProcessor
             {
                 stCtrlTableName.Enabled = true;
                 listViewMDBField.Items.Clear();
-                int nEndIndex = szFile.LastIndexOf('\\');
+                int nEndIndex = szFile.LastIndexOf(Path.DirectorySeparatorChar);
                 _szTextFileInitDir = szFile.Remove(nEndIndex + 1, szFile.Length - nEndIndex - 1);
                 SIDTGlobal.Sub_AppRegistrySave("General", "TextFileInitDir", _szTextFileInitDir);
 
@@ -660,9 +662,11 @@ namespace SIMDBProcessor
                     var localDataInfo = dataInfo.FieldDatalList[i];
                     if (localDataInfo._nUse == 1)
                     {
-                        if (localDataInfo._szFieldType == "Int")
+                        if (localDataInfo._szFieldType == "Bool")
+                            localDataTypeList.Add(DataTypeEnum.adBoolean);
+                        else if (localDataInfo._szFieldType == "Int")
                             localDataTypeList.Add(DataTypeEnum.adInteger);
-                        else if (localDataInfo._szFieldType == "float")
+                        else if (localDataInfo._szFieldType == "Float")
                             localDataTypeList.Add(DataTypeEnum.adDouble);
                         else if (localDataInfo._szFieldType == "Double")
                             localDataTypeList.Add(DataTypeEnum.adDouble);
@@ -730,7 +734,7 @@ namespace SIMDBProcessor
             saveFileDialog.InitialDirectory = dirInitCtrlMDBWorkPath.TextBoxValue.Text;
             if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
             {
-                int nEndIndex = saveFileDialog.FileName.LastIndexOf('\\');
+                int nEndIndex = saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 _szProcJsonFileDir = saveFileDialog.FileName.Remove(nEndIndex + 1, saveFileDialog.FileName.Length - nEndIndex - 1);
                 SIDTGlobal.Sub_AppRegistrySave("General", "ProcJsonFileDir", _szProcJsonFileDir);
 
@@ -757,7 +761,7 @@ namespace SIMDBProcessor
 
             if (openFileDialog.FileName != "")
             {
-                int nEndIndex = openFileDialog.FileName.LastIndexOf('\\');
+                int nEndIndex = openFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 _szProcJsonFileDir = openFileDialog.FileName.Remove(nEndIndex, openFileDialog.FileName.Length - nEndIndex);
                 SIDTGlobal.Sub_AppRegistrySave("General", "ProcJsonFileDir", _szProcJsonFileDir);
 
@@ -769,7 +773,7 @@ namespace SIMDBProcessor
 
                     nEndIndex = openFileDialog.SafeFileName.LastIndexOf('.');
                     _mdbWorkManager._szLastWorkMDBFile = openFileDialog.SafeFileName.Remove(nEndIndex, openFileDialog.SafeFileName.Length - nEndIndex);
-                    _mdbWorkManager._szLastWorkMDBFullFileName = _szProcJsonFileDir + "\\" + _mdbWorkManager._szLastWorkMDBFile + ".mdb";
+                    _mdbWorkManager._szLastWorkMDBFullFileName = _szProcJsonFileDir + Path.DirectorySeparatorChar + _mdbWorkManager._szLastWorkMDBFile + ".mdb";
 
                     Console.WriteLine(JsonConvert.SerializeObject(_mdbWorkManager, Newtonsoft.Json.Formatting.Indented));
                     LoadListView();
@@ -798,7 +802,7 @@ namespace SIMDBProcessor
             {
                 ClearDBRecords();
 
-                int nEndIndex = szFile.LastIndexOf('\\');
+                int nEndIndex = szFile.LastIndexOf(Path.DirectorySeparatorChar);
                 _szTextFileInitDir = szFile.Remove(nEndIndex + 1, szFile.Length - nEndIndex - 1);
                 SIDTGlobal.Sub_AppRegistrySave("General", "TextFileInitDir", _szTextFileInitDir);
 
