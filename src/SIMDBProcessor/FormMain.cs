@@ -467,13 +467,13 @@ namespace SIMDBProcessor
                     if (_adoxOpHelper.CreateMDB() == true)
                     {
                         hstCtrlMDBFullPathName.ViewValue = _mdbWorkManager._szLastWorkMDBFullFileName;
+                        EnableFieldCtrl(true);
 
                         string[] szTableNames = _adoxOpHelper.GetTableNames();
                         if (szTableNames.Length > 0)
                         {
                             ctCtrlMDBTables.ComboBoxItems = szTableNames;
                             ctCtrlMDBTables.ViewValue = szTableNames[0];
-                            EnableFieldCtrl(true);
                         }
                     }
                 }

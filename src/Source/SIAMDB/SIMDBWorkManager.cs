@@ -5,7 +5,7 @@ namespace SIAMDB
 {
     public class SIMDBWorkManager
     {
-        public int _nUserID;
+        public int _nUserID = 1;       // 화면의 UserID 기본값(체크)과 같음
         public string _szLastWorkMDBPath;
         public string _szLastWorkMDBFile;
         public string _szLastWorkMDBFullFileName;
