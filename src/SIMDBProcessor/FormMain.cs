@@ -602,6 +602,7 @@ namespace SIMDBProcessor
             {
                 stCtrlTableName.Enabled = true;
                 listViewMDBField.Items.Clear();
+                _mdbWorkManager.CurFieldDataList.Clear();
                 int nEndIndex = szFile.LastIndexOf(Path.DirectorySeparatorChar);
                 _szTextFileInitDir = szFile.Remove(nEndIndex + 1, szFile.Length - nEndIndex - 1);
                 SIDTGlobal.Sub_AppRegistrySave("General", "TextFileInitDir", _szTextFileInitDir);
@@ -811,8 +812,7 @@ namespace SIMDBProcessor
                 _nTotalPages = (int)Math.Ceiling((double)fieldDataList.Count / (double)_mdbWorkManager._dbWorkConfig.PageSize);
 
 
-                if (_adoOleDbOpHelper == null)
-                    _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
+                _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
                 _adoOleDbOpHelper.Open();
                 string szWorkTableName = _mdbWorkManager._dbWorkConfig.WorkTableName;
 
