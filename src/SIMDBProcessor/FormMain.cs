@@ -169,6 +169,8 @@ namespace SIMDBProcessor
             hstCtrlMDBFullPathName.ViewValue = _mdbWorkManager._szLastWorkMDBFullFileName;
 
             _adoxOpHelper = new SIAdoXOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName);
+            _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
+            _szCurWorkTableName = _mdbWorkManager._dbWorkConfig.WorkTableName;
             if (_adoxOpHelper != null)
             {
                 string[] szTableNames = _adoxOpHelper.GetTableNames();
@@ -462,6 +464,7 @@ namespace SIMDBProcessor
                 _mdbWorkManager._szLastWorkMDBFile = stCtrlMDBName.ViewValue;
 
                 _adoxOpHelper = new SIAdoXOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName);
+                _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
                 if (_adoxOpHelper != null)
                 {
                     if (_adoxOpHelper.CreateMDB() == true)
@@ -1084,7 +1087,7 @@ namespace SIMDBProcessor
 
         private void buttonLast_Click(object sender, EventArgs e)
         {
-            _nCurrentPage = _nTotalPages;
+            _nCurrentPage = Math.Max(_nTotalPages, 1);
             _adoOleDbOpHelper.Open();
             RefreshDataGridView(_adoOleDbOpHelper.DBConection, _szCurWorkTableName, dataGridViewMDB);
             _adoOleDbOpHelper.Close();

@@ -105,7 +105,7 @@ namespace SIMDBProcessor.Tests
 
         string[] Tables() => Query("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%'");
 
-        string[] Grid() => C<DataGridView>("dataGridViewMDB").Rows.Cast<DataGridViewRow>()
+        string[] Grid(FormMain form = null) => Ui.Get<DataGridView>(form ?? _form, "dataGridViewMDB").Rows.Cast<DataGridViewRow>()
             .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => !(c is DataGridViewImageCell)).Select(c => c.Value))).ToArray();
 
         string Labels() => string.Join(" ", new[] { "labelCurPage", "labelTotalPages", "labelTotalRecords" }.Select(s => C<Label>(s).Text));
@@ -314,12 +314,21 @@ namespace SIMDBProcessor.Tests
             MakeWorkTable();
             List<string> szSeen = Ui.Answer(() => Ui.Call(_form, "buttonDBWorkConfig_Click"), null, dialog =>
             {
-                Ui.Edit(Ui.All(dialog).OfType<PropertyGrid>().Single(), "PageSize", 7);
+                if (!(dialog is FormMDBWorkConfig))
+                {
+                    dialog.Close();     // ResulImagePath's folder dialog: Cancel
+                    return;
+                }
+                PropertyGrid grid = Ui.All(dialog).OfType<PropertyGrid>().Single();
+                Ui.Edit(grid, "PageSize", 7);
+                Ui.Edit(grid, "ResulImagePath", _szDir);
+                Ui.Open(grid, "ResulImagePath");
                 ((FormMDBWorkConfig)dialog).ComboBoxFieldItem.SelectedItem = "Name";
                 Ui.Click(dialog, "OK");
             });
             Assert.Equal(new[] { "적용되려면 저장 필요" }, szSeen);
             Assert.Equal(7, Config.PageSize);
+            Assert.Equal(_szDir, Config.ResulImagePath);
             Assert.Equal("Name", Config.ImageFieldColumn);
 
             szSeen = Ui.Answer(() => Ui.Call(_form, "buttonDBWorkConfig_Click"), null, dialog =>
@@ -334,12 +343,15 @@ namespace SIMDBProcessor.Tests
         [Fact]
         public void SaveProcThenLoadProc_RoundTripsTablesFieldsAndConfig()
         {
-            MakeWorkTable();
+            MakeWorkTable("Kim,30", "Lee,40", "Park,25");
             AddField("Memo", "Double");
             CreateTable("T2");
             Config.PageSize = 7;
             Config.SortOrder = 1;
-            Config.TypeSelectItems = new[] { "Kim" };
+            Config.TypeSelect = true;
+            Config.TypeSelectColumns = new[] { "Name", "Age" };
+            Config.TypeSelectName = "Name";
+            Config.TypeSelectItems = new[] { "Kim", "Park" };
             string szJson = Path.Combine(_szDir, "Test.json");
             Run("buttonSaveProcJson_Click", szJson);
             string szSaved = JsonConvert.SerializeObject(_form._mdbWorkManager);
@@ -353,6 +365,15 @@ namespace SIMDBProcessor.Tests
                 Assert.Equal("WorkTable", formLoad._mdbWorkManager.CurTableName);
                 Assert.True(Ui.Get<CheckBox>(formLoad, "checkBoxUserID").Checked);
                 Assert.Equal(4, Ui.Get<ListView>(formLoad, "listViewMDBField").Items.Count);
+
+                // The loaded MDB's work table is worked on before any Make Data
+                Ui.Call(formLoad, "buttonLast_Click");
+                Assert.Equal(new[] { "1|Kim|30", "2|Lee|40", "3|Park|25" }, Grid(formLoad));
+                Ui.Call(formLoad, "buttonTypeSelect_Click");
+                Assert.Equal(new[] { "Kim|30", "Park|25" }, Grid(formLoad));
+                Ui.Get<ComboBox>(formLoad, "comboBoxSortField").SelectedItem = "Age";
+                Ui.Call(formLoad, "buttonSort_Click");
+                Assert.Equal(new[] { "Kim|30", "Park|25" }, Grid(formLoad));
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 
 namespace SIMDBProcessor.Tests
 {
@@ -58,12 +59,23 @@ namespace SIMDBProcessor.Tests
         // Edits the row szLabel of a PropertyGrid through the descriptor that the grid shows for it
         public static void Edit(PropertyGrid grid, string szLabel, object value)
         {
+            Item(grid, szLabel).PropertyDescriptor.SetValue(grid.SelectedObject, value);
+            grid.Refresh();
+        }
+
+        // Presses the "..." of the row szLabel: its editor runs as the grid runs it, and the grid takes what it returns
+        public static void Open(PropertyGrid grid, string szLabel)
+        {
+            GridItem item = Item(grid, szLabel);
+            item.GetType().GetMethod("EditValue", Any).Invoke(item, new object[] { All(grid).OfType<IWindowsFormsEditorService>().First() });
+        }
+
+        static GridItem Item(PropertyGrid grid, string szLabel)
+        {
             GridItem root = grid.SelectedGridItem;
             while (root.Parent != null)
                 root = root.Parent;
-            GridItem item = Items(root).First(i => i.Label == szLabel);
-            item.PropertyDescriptor.SetValue(grid.SelectedObject, value);
-            grid.Refresh();
+            return Items(root).First(i => i.Label == szLabel);
         }
 
         static IEnumerable<GridItem> Items(GridItem item)

@@ -128,7 +128,7 @@ namespace SIAMDB
             }
 
             var edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-            string result = string.Empty;
+            object result = value;
 
             if (edSvc != null)
             {
@@ -169,7 +169,7 @@ namespace SIAMDB
             }
 
             var edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-            string result = string.Empty;
+            object result = value;
 
             if (edSvc != null)
             {
@@ -212,7 +212,7 @@ namespace SIAMDB
             }
 
             var edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-            string result = string.Empty;
+            object result = value;
 
             if (edSvc != null)
             {
