@@ -815,7 +815,8 @@ namespace SIMDBProcessor
                 _nTotalPages = (int)Math.Ceiling((double)fieldDataList.Count / (double)_mdbWorkManager._dbWorkConfig.PageSize);
 
 
-                _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
+                if (_adoOleDbOpHelper == null)
+                    _adoOleDbOpHelper = new SIAdoOleDbOpHelper(_mdbWorkManager._szLastWorkMDBFullFileName, SIAdoOleDbOpHelper.PlatformType.Win32);
                 _adoOleDbOpHelper.Open();
                 string szWorkTableName = _mdbWorkManager._dbWorkConfig.WorkTableName;
 
