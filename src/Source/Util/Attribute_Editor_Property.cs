@@ -10,7 +10,7 @@ using System.Collections.Generic;
 
 namespace SIAMDB
 {
-    // --- [1] 동적 프로퍼티 클래스 (값과 타입을 안전하게 바인딩) ---
+    // --- 동적 프로퍼티 클래스 (값과 타입을 안전하게 바인딩) ---
     public class SIDynamicPropertyDescriptor: PropertyDescriptor  
     {
         private readonly SIPropFieldItem _propFieldItem;
@@ -31,7 +31,7 @@ namespace SIAMDB
         public override bool ShouldSerializeValue(object component) => true;
         
     }
-    // --- [2] 숫자 전용 커스텀 Attribute ---
+    // --- 숫자 전용 커스텀 Attribute ---
     [AttributeUsage(AttributeTargets.Property)]
     public class NumericEditorSettingsAttribute : Attribute
     {
@@ -44,7 +44,7 @@ namespace SIAMDB
             this.MaxValue = maxValue;
         }
     }
-    // --- [3] 숫자 전용 드롭다운 UI 에디터 ---
+    // --- 숫자 전용 드롭다운 UI 에디터 ---
     public class SINumericUpDownEditor : UITypeEditor
     {
         // 범위를 보여줄 NumericUpDown 컨트롤을 하나 생성해 둡니다.
@@ -104,7 +104,7 @@ namespace SIAMDB
     }
 
 
-    // [1] 지정 파일 경로 폴더 표시 프로퍼티(에디터 모달)
+    // 지정 파일 경로 폴더 표시 프로퍼티(에디터 모달)
     public class SIFilePathButtonPropertyEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -145,7 +145,7 @@ namespace SIAMDB
         }
     }
 
-    // [2] db파일 경로 파일 표시 프로퍼티(에디터 모달)
+    // db파일 경로 파일 표시 프로퍼티(에디터 모달)
     public class SIMDBFileOpenButtonPropertyEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -188,7 +188,7 @@ namespace SIAMDB
         }
     }
 
-    // [3] 블록키 경로 파일 표시 프로퍼티(에디터 모달)
+    // 블록키 경로 파일 표시 프로퍼티(에디터 모달)
     public class SITXTFileOpenButtonPropertyEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -232,7 +232,7 @@ namespace SIAMDB
     }
 
 
-    // --- [1] 체크박스 항목 지정용 사용자 정의 Attribute ---
+    // --- 체크박스 항목 지정용 사용자 정의 Attribute ---
     [AttributeUsage(AttributeTargets.Property)]
     public class ListCheckboxItemsAttribute : Attribute
     {
@@ -243,7 +243,7 @@ namespace SIAMDB
         }
     }
 
-    // --- [2] CheckedListBox 다중선택 드롭다운 에디터 ---
+    // --- CheckedListBox 다중선택 드롭다운 에디터 ---
     public class ListCheckboxEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
