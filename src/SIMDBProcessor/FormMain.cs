@@ -309,16 +309,16 @@ namespace SIMDBProcessor
         {
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + _mdbWorkManager._szLastWorkMDBFullFileName;
 
-            var filedNames = new List<string>();
+            var fieldNames = new List<string>();
             var valueList = new List<object>();
 
             for (int i = 1; i < PropFieldItemList.Count; i++)
             {
-                filedNames.Add(PropFieldItemList[i].Name);
+                fieldNames.Add(PropFieldItemList[i].Name);
                 valueList.Add(PropFieldItemList[i].Value);
             }
 
-            string[] fieldsArray = filedNames.ToArray();
+            string[] fieldsArray = fieldNames.ToArray();
             object[] values = valueList.ToArray();
             string fields = string.Join(", ", fieldsArray.Select(QuoteName));
             string parameters = string.Join(", ", fieldsArray.Select(f => "@" + f));
@@ -663,21 +663,21 @@ namespace SIMDBProcessor
                 var localDataTypeList = new List<DataTypeEnum>();
                 for (int i = 0; i < dataInfo.FieldDatalList.Count; ++i)
                 {
-                    var localDataInfo = dataInfo.FieldDatalList[i];
-                    if (localDataInfo._nUse == 1)
+                    var fieldData = dataInfo.FieldDatalList[i];
+                    if (fieldData._nUse == 1)
                     {
-                        if (localDataInfo._szFieldType == "Bool")
+                        if (fieldData._szFieldType == "Bool")
                             localDataTypeList.Add(DataTypeEnum.adBoolean);
-                        else if (localDataInfo._szFieldType == "Int")
+                        else if (fieldData._szFieldType == "Int")
                             localDataTypeList.Add(DataTypeEnum.adInteger);
-                        else if (localDataInfo._szFieldType == "Float")
+                        else if (fieldData._szFieldType == "Float")
                             localDataTypeList.Add(DataTypeEnum.adDouble);
-                        else if (localDataInfo._szFieldType == "Double")
+                        else if (fieldData._szFieldType == "Double")
                             localDataTypeList.Add(DataTypeEnum.adDouble);
-                        else if (localDataInfo._szFieldType == "String")
+                        else if (fieldData._szFieldType == "String")
                             localDataTypeList.Add(DataTypeEnum.adVarWChar);
 
-                        szLocalFields.Add(localDataInfo._szFieldName);
+                        szLocalFields.Add(fieldData._szFieldName);
                     }
                 }
 
@@ -829,8 +829,8 @@ namespace SIMDBProcessor
                 }
 
                 string szColumnNames = string.Join(",", szColumnsNoID.Select(QuoteName));
-                object[] szValues = new object[szColumnsNoID.Length];
-                var szParams = string.Join(",", szValues.Select((_, index) => string.Format("@p{0}", index)));
+                object[] values = new object[szColumnsNoID.Length];
+                var szParams = string.Join(",", values.Select((_, index) => string.Format("@p{0}", index)));
 
                 string szQuery = @"INSERT INTO " + QuoteName(szWorkTableName) + @" (" + szColumnNames + @") "
                                              + @"VALUES (" + szParams + @")";
@@ -853,15 +853,15 @@ namespace SIMDBProcessor
                             if (fieldData._nUse == 1)
                             {
                                 if (fieldData._szFieldType == "Int")
-                                    szValues[i - 1] = int.Parse(fieldDataList[j][i]);
+                                    values[i - 1] = int.Parse(fieldDataList[j][i]);
                                 else if (fieldData._szFieldType == "Double")
-                                    szValues[i - 1] = double.Parse(fieldDataList[j][i]);
+                                    values[i - 1] = double.Parse(fieldDataList[j][i]);
                                 else if (fieldData._szFieldType == "String")
-                                    szValues[i - 1] = fieldDataList[j][i];
+                                    values[i - 1] = fieldDataList[j][i];
                                 else
-                                    szValues[i - 1] = fieldDataList[j][i];
+                                    values[i - 1] = fieldDataList[j][i];
 
-                                command.Parameters.AddWithValue(string.Format("@p{0}", i - 1), szValues[i - 1]);
+                                command.Parameters.AddWithValue(string.Format("@p{0}", i - 1), values[i - 1]);
                             }
                         }
                         command.ExecuteNonQuery();
@@ -1060,19 +1060,19 @@ namespace SIMDBProcessor
 
         private void buttonDBWorkConfig_Click(object sender, EventArgs e)
         {
-            FormMDBWorkConfig formWordConfig = new FormMDBWorkConfig();
-            formWordConfig._mdbWorkConfig = (SIMDBWorkConfig)_mdbWorkManager._dbWorkConfig.Clone();
+            FormMDBWorkConfig formWorkConfig = new FormMDBWorkConfig();
+            formWorkConfig._mdbWorkConfig = (SIMDBWorkConfig)_mdbWorkManager._dbWorkConfig.Clone();
             if (_mdbWorkManager.CurFieldDataList != null)
             {
                 for (int i = 0; i < _mdbWorkManager.CurFieldDataList.Count; ++i)
                 {
                     SIDBFieldData fieldData = _mdbWorkManager.CurFieldDataList[i];
-                    formWordConfig.ComboBoxFieldItem.Items.Add(fieldData._szFieldName);
+                    formWorkConfig.ComboBoxFieldItem.Items.Add(fieldData._szFieldName);
                 }
             }
-            if (formWordConfig.ShowDialog(this) == DialogResult.OK)
+            if (formWorkConfig.ShowDialog(this) == DialogResult.OK)
             {
-                _mdbWorkManager._dbWorkConfig = (SIMDBWorkConfig)formWordConfig._mdbWorkConfig.Clone();
+                _mdbWorkManager._dbWorkConfig = (SIMDBWorkConfig)formWorkConfig._mdbWorkConfig.Clone();
                 MessageBox.Show(this, "적용되려면 저장 필요");
             }
         }

@@ -15,7 +15,7 @@ namespace SIAMDB
     {
         private readonly SIPropFieldItem _propFieldItem;
 
-        public SIDynamicPropertyDescriptor(string szName, Type szType, SIPropFieldItem propFieldItem)
+        public SIDynamicPropertyDescriptor(string szName, Type type, SIPropFieldItem propFieldItem)
             :base(szName, null)
         {
             _propFieldItem = propFieldItem;
