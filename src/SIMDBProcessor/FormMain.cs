@@ -127,7 +127,7 @@ namespace SIMDBProcessor
         }
         public string ToPrettyJson(object obj)
         {
-            string pretty = Regex.Replace(
+            return Regex.Replace(
                 Regex.Replace(
                     JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented,
 
@@ -135,8 +135,6 @@ namespace SIMDBProcessor
                     "^([\\s]+)\"([^\"]+)\": ", "$1$2: ", RegexOptions.Multiline),
                     "^[ ]+", m => new string(' ', m.Value.Length * 2),
                     RegexOptions.Multiline);
-
-            return pretty;
         }
         void EnableFieldCtrl(bool bEnable)
         {
@@ -211,7 +209,6 @@ namespace SIMDBProcessor
                 parser.SetDelimiter(szDelimiter[0]);
 
                 int nCount = 0;
-                int nID = 0;
 
                 while (!parser.EndOfData)
                 {
@@ -221,7 +218,6 @@ namespace SIMDBProcessor
                         if (bUserID)
                         {
                             datas = InsertAtStart(datas, "ID");
-                            nID++;
                         }
                         return datas;
                     }
@@ -411,7 +407,7 @@ namespace SIMDBProcessor
                     {
                         DataRow row = pageData.Rows[i];
                         string imagePath = szResulImagePath + row[_mdbWorkManager._dbWorkConfig.ImageFieldColumn].ToString();
-                        ((DataGridViewImageCell)dataGridView.Rows[i].Cells[0]).Value = Image.FromFile(imagePath);
+                        dataGridView.Rows[i].Cells[0].Value = Image.FromFile(imagePath);
                     }
                 }
 
@@ -599,8 +595,7 @@ namespace SIMDBProcessor
 
         private void buttonCreateFieldFromTextFile_Click(object sender, EventArgs e)
         {
-            string szInitDir = _szTextFileInitDir;
-            string szFile = SIDTGlobal.ShowFileOpenDialog(szInitDir, "", ctCtrlExt.ViewValue);
+            string szFile = SIDTGlobal.ShowFileOpenDialog(_szTextFileInitDir, "", ctCtrlExt.ViewValue);
             if (szFile != string.Empty)
             {
                 stCtrlTableName.Enabled = true;
@@ -631,10 +626,8 @@ namespace SIMDBProcessor
             cmsTableOpMenu.Items.Add(itemCreate);
             cmsTableOpMenu.Items.Add(itemDelete);
 
-            var mousePosition = Cursor.Position;
-
             // Show the ContextMenuStrip at the mouse position
-            cmsTableOpMenu.Show(mousePosition);
+            cmsTableOpMenu.Show(Cursor.Position);
         }
         private void menuItemCreateTable_Click(object sender, EventArgs e)
         {
@@ -800,8 +793,7 @@ namespace SIMDBProcessor
 
         private void buttonMakeDataFromTextFiel_Click(object sender, EventArgs e)
         {
-            string szInitDir = _szTextFileInitDir;
-            string szFile = SIDTGlobal.ShowFileOpenDialog(szInitDir, "", "txt");
+            string szFile = SIDTGlobal.ShowFileOpenDialog(_szTextFileInitDir, "", "txt");
             if (szFile != string.Empty)
             {
                 ClearDBRecords();
@@ -812,7 +804,7 @@ namespace SIMDBProcessor
 
 
                 var fieldDataList = GetFieldListFromTextFile(szFile, checkBoxUserID.Checked, 1);
-                _nTotalPages = (int)Math.Ceiling((double)fieldDataList.Count / (double)_mdbWorkManager._dbWorkConfig.PageSize);
+                _nTotalPages = (int)Math.Ceiling((double)fieldDataList.Count / _mdbWorkManager._dbWorkConfig.PageSize);
 
 
                 if (_adoOleDbOpHelper == null)
@@ -944,10 +936,8 @@ namespace SIMDBProcessor
                 cmsFieldTypeMenu.Items.Add(itemDouble);
                 cmsFieldTypeMenu.Items.Add(itemString);
 
-                var mousePosition = Cursor.Position;
-
                 // Show the ContextMenuStrip at the mouse position
-                cmsFieldTypeMenu.Show(mousePosition);
+                cmsFieldTypeMenu.Show(Cursor.Position);
             }
         }
 
@@ -1044,7 +1034,7 @@ namespace SIMDBProcessor
             labelTotalRecords.Text = nTotalRecordCount.ToString();
             _nCurrentPage = 1;
             labelCurPage.Text = _nCurrentPage.ToString();
-            _nTotalPages = (int)Math.Ceiling((double)nTotalRecordCount / (double)_mdbWorkManager._dbWorkConfig.PageSize);
+            _nTotalPages = (int)Math.Ceiling((double)nTotalRecordCount / _mdbWorkManager._dbWorkConfig.PageSize);
             labelTotalPages.Text = _nTotalPages.ToString();
 
             RefreshDataGridView(_adoOleDbOpHelper.DBConection, _mdbWorkManager._dbWorkConfig.SortedTableName, dataGridViewMDB);
@@ -1113,7 +1103,7 @@ namespace SIMDBProcessor
             labelTotalRecords.Text = nTotalRecordCount.ToString();
             _nCurrentPage = 1;
             labelCurPage.Text = _nCurrentPage.ToString();
-            _nTotalPages = (int)Math.Ceiling((double)nTotalRecordCount / (double)_mdbWorkManager._dbWorkConfig.PageSize);
+            _nTotalPages = (int)Math.Ceiling((double)nTotalRecordCount / _mdbWorkManager._dbWorkConfig.PageSize);
             labelTotalPages.Text = _nTotalPages.ToString();
 
             RefreshDataGridView(_adoOleDbOpHelper.DBConection, _mdbWorkManager._dbWorkConfig.TypeSelectTableName, dataGridViewMDB);
