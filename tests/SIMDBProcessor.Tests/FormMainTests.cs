@@ -347,7 +347,7 @@ namespace SIMDBProcessor.Tests
             AddField("Memo", "Double");
             CreateTable("T2");
             Config.PageSize = 7;
-            Config.SortOrder = 1;
+            Config.SortOrder = (int)SIAdoOleDbOpHelper.SortDir.Descending;
             Config.TypeSelect = true;
             Config.TypeSelectColumns = new[] { "Name", "Age" };
             Config.TypeSelectName = "Name";
@@ -425,7 +425,7 @@ namespace SIMDBProcessor.Tests
             Assert.Equal(new[] { "5|E|50" }, Grid());
             Assert.Equal("3 3 5", Labels());
 
-            Config.SortOrder = 1;
+            Config.SortOrder = (int)SIAdoOleDbOpHelper.SortDir.Descending;
             Config.CreateSubTable = true;
             Config.SubTableEndRow = 3;
             C<ComboBox>("comboBoxSortField").SelectedItem = "Age";
